@@ -18,6 +18,9 @@ public class blocker : MonoBehaviour {
 		// it.
 		mesh = GetComponent<MeshFilter>().sharedMesh;
 		verts = mesh.vertices;
+		// This object's own handles, in vertex order.
+		handles = new GameObject[verts.Length];
+		int index = 0;
 		foreach (Vector3 vert in verts)
 		{
 			vertPos = transform.TransformPoint(vert); // converts the point from local to world space
@@ -26,20 +29,19 @@ public class blocker : MonoBehaviour {
 			handle.transform.parent = transform; // sets the parent to be this object
 			// The tag must exist in the tag manager or this assignment throws.
 			handle.tag = "handle";
+			handles[index++] = handle;
 		}
 		
 	}
 	
 	void OnDisable()
 	{
-		// This removes every object tagged handle, not only this object's children.
-		GameObject[] toDestroy = GameObject.FindGameObjectsWithTag ("handle");
-		foreach (GameObject handle in toDestroy) DestroyImmediate(handle);
+		// This removes only this object's own handles.
+		foreach (GameObject handle in handles) DestroyImmediate(handle);
 	}
 	
 	void Update()
 	{
-		handles = GameObject.FindGameObjectsWithTag ("handle");
 		for (int i = 0; i < verts.Length; i++)
 		{
 			// Handle i is taken as vertex i. Local position matches the local-space vertex data.

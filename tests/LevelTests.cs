@@ -65,7 +65,13 @@ public class LevelTests {
 	[Fact]
 	public void MeshHandlesMoveVerticesAndGoWithTheirObject () {
 		EnterLevel ();
-		Assert.Equal (new[] { "(10, 0, 0)", "(11, 0, 0)", "(10, 1, 0)" }, GameObject.FindGameObjectsWithTag ("handle").Select (h => h.transform.position.ToString ()));
+		GameObject other = new GameObject ("other");
+		Mesh otherMesh = other.AddComponent<MeshFilter> ().sharedMesh = new Mesh { vertices = new[] { new Vector3 (3, 3, 3) } };
+		other.AddComponent<blocker> ();
+		Assert.Equal (new[] { "(10, 0, 0)", "(11, 0, 0)", "(10, 1, 0)", "(3, 3, 3)" }, GameObject.FindGameObjectsWithTag ("handle").Select (h => h.transform.position.ToString ()));
+		Program.Run ("frames 1");
+		Assert.Equal ("(3, 3, 3)", otherMesh.vertices [0].ToString ());
+		Program.Run ("off other");
 		Program.Run ("move handle 12 5 0");
 		Assert.Equal ("(2, 5, 0)", Program.Find ("mesh").GetComponent<MeshFilter> ().sharedMesh.vertices [0].ToString ());
 		Program.Run ("off mesh");
