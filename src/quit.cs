@@ -4,7 +4,12 @@ public class quit : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// Keeps this object alive across scene loads, so Escape works in every later scene.
+		// Keeps one copy alive across scene loads, so Escape works in every later scene; the copy
+		// made each time this scene loads again goes.
+		if (FindObjectsOfType<quit> ().Length > 1) {
+			Destroy (gameObject);
+			return;
+		}
 		DontDestroyOnLoad (gameObject);
 	}
 	

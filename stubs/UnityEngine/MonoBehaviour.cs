@@ -1,6 +1,7 @@
 // A plain stand-in for the Unity engine: the base of the game's scripts.
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine {
 
@@ -37,6 +38,20 @@ namespace UnityEngine {
 
 		public static void DestroyImmediate (GameObject target) {
 			target.Destroy ();
+		}
+
+		/// <summary>
+		/// Goes at once here, not at the end of the frame.
+		/// </summary>
+		public static void Destroy (GameObject target) {
+			target.Destroy ();
+		}
+
+		/// <summary>
+		/// The scripts of type T on active objects.
+		/// </summary>
+		public static T[] FindObjectsOfType<T> () {
+			return Player.objects.Where (o => o.activeInHierarchy).SelectMany (o => o.GetComponents<T> ()).ToArray ();
 		}
 	}
 }
