@@ -21,13 +21,16 @@ public class more : MonoBehaviour {
 		WWW adstext = new WWW(adstxt);
 		yield return adstext;
 		gameurl = adstext.text;
+		adstext.Dispose ();
 		WWW photo = new WWW(imgtxt);
 		yield return photo;
 		photourl = photo.text;
+		photo.Dispose ();
 		WWW www = new WWW(photourl);
 		yield return www;
 		renderer.material.mainTexture = www.texture;
 		image = www.texture;
+		www.Dispose ();
 	}
 	
 	void OnGUI () {

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine {
 
-	public class WWW {
+	public class WWW : IDisposable {
 
 		readonly Task<byte[]> download;
 
@@ -31,6 +31,12 @@ namespace UnityEngine {
 		/// </summary>
 		public Texture2D texture {
 			get { return download.Result == null ? null : new Texture2D (download.Result); }
+		}
+
+		/// <summary>
+		/// Nothing is left to release: each download's client goes when the download ends.
+		/// </summary>
+		public void Dispose () {
 		}
 
 		static async Task<byte[]> Fetch (string url) {
