@@ -24,4 +24,9 @@ public class gecis : MonoBehaviour {
 		}
 		reklamObjesi.Show();
 	}
+
+	void OnDestroy () {
+		// Releases this scene's ad when the scene unloads.
+		reklamObjesi.Destroy ();
+	}
 }

@@ -52,7 +52,10 @@ namespace UnityEngine {
 		}
 
 		internal void Destroy () {
-			if (Player.objects.Remove (this)) SetActive (false);
+			if (Player.objects.Remove (this)) {
+				SetActive (false);
+				foreach (MonoBehaviour script in GetComponents<MonoBehaviour> ()) Player.Call (script, "OnDestroy");
+			}
 		}
 
 		/// <summary>

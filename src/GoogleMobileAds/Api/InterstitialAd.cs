@@ -29,5 +29,10 @@ namespace GoogleMobileAds.Api
       {
          client.ShowInterstitial();
       }
+
+      public void Destroy()
+      {
+         client.DestroyInterstitial();
+      }
    }
 }
