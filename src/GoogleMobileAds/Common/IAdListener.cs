@@ -1,4 +1,4 @@
-// IAdlistener.cs
+// IAdListener.cs
 //
 // Receives ad notifications.
 
